@@ -1,4 +1,3 @@
-using Nncase.IR.Math;
 using Nncase.PatternMatch;
 
 namespace Nncase.IR.K230;
