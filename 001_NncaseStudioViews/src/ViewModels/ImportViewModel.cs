@@ -23,7 +23,7 @@ public class ImportViewModel : ViewModelBase
             try
             {
                 Compiler.Import(path);
-                navigator.PageIndex++;
+                navigator.GoToNext.Execute().Subscribe();
             }
             catch (Exception e)
             {

@@ -67,16 +67,17 @@ public class SimulateViewModel : ViewModelBase
             return;
         }
 
+        var (inputs, resultDir, kmodelPath) = (InputPathList, ResultDir, KmodelPath);
         IsBusy = true;
         try
         {
             await Task.Run(() =>
             {
-                var ordered = InputPathList.OrderBy(p => int.Parse(Path.GetFileName(p).Split('_')[0]));
-                var outputs = Simulator.Run(KmodelPath, ordered.Select(File.ReadAllBytes));
+                var ordered = inputs.OrderBy(p => int.Parse(Path.GetFileName(p).Split('_')[0]));
+                var outputs = Simulator.Run(kmodelPath, ordered.Select(File.ReadAllBytes));
                 for (int i = 0; i < outputs.Count; i++)
                 {
-                    File.WriteAllBytes(Path.Combine(ResultDir, $"{i}.bin"), outputs[i]);
+                    File.WriteAllBytes(Path.Combine(resultDir, $"{i}.bin"), outputs[i]);
                 }
             });
             Status = "推理完成";
