@@ -36,9 +36,8 @@ public sealed class ToQuantizeParam : Op, System.IEquatable<ToQuantizeParam>
             return true;
         }
 
-        // The cast selects the base object overload, so equality rests entirely on Op's
-        // comparison; this type adds no fields.
-        return other is not null && base.Equals((object)other);
+        // Equality rests entirely on Op's comparison; this type adds no fields.
+        return other is not null && base.Equals(other);
     }
 
     protected override int GetHashCodeCore()
