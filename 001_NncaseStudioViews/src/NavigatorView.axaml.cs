@@ -2,7 +2,7 @@ namespace Nncase.Studio.Views {
     using Avalonia.Controls;
     using Avalonia.Markup.Xaml;
 
-    public class NavigatorView : global::Avalonia.Controls.UserControl {
+    public class NavigatorView : UserControl {
         public NavigatorView() {
             this.InitializeComponent();
         }
