@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Nncase.Tests;
 
-/// <summary>Jobs 1 to 7, through the main window as the program starts it.</summary>
+/// <summary>The studio pages, through the main window as the program starts it.</summary>
 public class StudioTests
 {
     private readonly string _dir = Directory.CreateTempSubdirectory().FullName;

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Nncase.Tests;
 
-/// <summary>Job 8: the ToQuantizeParam operator.</summary>
+/// <summary>The ToQuantizeParam operator.</summary>
 public class ToQuantizeParamTests
 {
     [Fact]
